@@ -405,6 +405,7 @@ public sealed partial class MainForm : Form
         // example, 1234 / powersOfTen[2] gives 12.34 with no binary rounding.
         this.powersOfTen = new decimal[] { 1M, 10M, 100M, 1000M, 10000M, 100000M, 1000000M, 10000000M, 100000000M, 1000000000M };
 
+        this.InitializeComponent();
         // Runs last, so every field above is already set when the rows are refreshed.
         this.RefreshRows();
     }
@@ -464,6 +465,8 @@ public sealed partial class MainForm : Form
     private delegate void ClearCallback();
 
     private delegate void CompleteCallback();
+
+    private delegate void CommandSender(byte[] p0);
 }
 
 public sealed partial class ScanData
@@ -476,5 +479,10 @@ public sealed partial class ScanData
     public ScanData()
     {
         InitializeTable();
+    }
+
+    private void InitializeTable()
+    {
+        this.Table = new DataTable();
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -36,6 +37,12 @@ public sealed partial class SelectionForm : Form
         }
         base.Dispose(disposing);
     }
+
+    private void OkButtonClick(object sender, EventArgs e)
+    {
+        ScanConfig.SetPortName(this.portComboBox.Text);
+        ScanConfig.SetMode(this.modeComboBox.SelectedIndex + 1);
+    }
 }
 
 public static class ScanConfig
@@ -54,4 +61,24 @@ public static class ScanConfig
     private static int lastError = 0;
 
     private static bool firstStart = true;
+
+    public static int GetMode()
+    {
+        return mode;
+    }
+
+    public static void SetMode(int value)
+    {
+        mode = value;
+    }
+
+    public static string GetPortName()
+    {
+        return portName ?? defaultPort;
+    }
+
+    public static void SetPortName(string value)
+    {
+        portName = value;
+    }
 }

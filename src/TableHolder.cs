@@ -12,4 +12,9 @@ public sealed partial class TableHolder
     {
         jj();
     }
+
+    private void jj()
+    {
+        this.Table = new DataTable();
+    }
 }

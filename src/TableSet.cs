@@ -11,4 +11,13 @@ public sealed partial class TableSet
 	public System.Data.DataTable TertiaryTable;
 	public System.Data.DataTable QuaternaryTable;
 	public System.Data.DataTable QuinaryTable;
+
+	private void InitializeTables()
+	{
+		this.PrimaryTable = new System.Data.DataTable();
+		this.SecondaryTable = new System.Data.DataTable();
+		this.TertiaryTable = new System.Data.DataTable();
+		this.QuaternaryTable = new System.Data.DataTable();
+		this.QuinaryTable = new System.Data.DataTable();
+	}
 }
