@@ -25,8 +25,8 @@ public sealed partial class SelectionForm : Form
         // outside the list's range makes the SelectedIndex setter throw.
         this.modeComboBox.SelectedIndex = ScanConfig.GetMode() - 1;
         // Runs after InitializeComponent, so the combo already exists when the stored port is
-        // selected.
-        this.portComboBox.SelectedItem = ScanConfig.GetPortName();
+        // shown.
+        this.portComboBox.Text = ScanConfig.GetPortName();
     }
 
     protected override void Dispose(bool disposing)

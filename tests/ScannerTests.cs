@@ -56,6 +56,7 @@ public class ScannerTests
                 dialog.Show();
                 ComboBox modeComboBox = (ComboBox)dialog.Controls["modeComboBox"];
                 Assert.Equal(1, modeComboBox.SelectedIndex);
+                Assert.Equal("/dev/ttyUSB0", dialog.Controls["portComboBox"].Text);
                 dialog.Controls["portComboBox"].Text = "/dev/ttyS1";
                 modeComboBox.SelectedIndex = 0;
                 ((Button)dialog.Controls["cancelButton"]).PerformClick();
