@@ -6,14 +6,14 @@ public sealed partial class TableHolder
     public DataTable Table;
 
     /// <summary>
-    /// Calls jj during construction, before any caller can reach this holder.
+    /// Calls InitializeTable during construction, before any caller can reach this holder.
     /// </summary>
     public TableHolder()
     {
-        jj();
+        InitializeTable();
     }
 
-    private void jj()
+    private void InitializeTable()
     {
         this.Table = new DataTable();
     }
