@@ -367,10 +367,9 @@ public sealed partial class MainForm : Form
         // that can be drawn, or indexing runs past the end.
         this.graphColors = new Color[] { Color.Blue, Color.Red, Color.Green, Color.DarkRed, Color.Orange, Color.DarkCyan, Color.DarkBlue, Color.DarkGreen, Color.DarkOrange, Color.DarkTurquoise, Color.Gold, Color.LavenderBlush, Color.Navy, Color.OrangeRed, Color.SeaGreen, Color.SandyBrown, Color.MediumSlateBlue, Color.Indigo, Color.HotPink, Color.Gray };
 
-        // Interval choices in milliseconds, slowest first: 3000, 2000 (0x7d0), 1000 (0x3e8), down
-        // to 100. This array is parallel to intervalNames, so both must keep the same length and
-        // order.
-        this.intervals = new int[] { 3000, 0x7d0, 0x3e8, 750, 600, 500, 300, 200, 100 };
+        // Interval choices in milliseconds, slowest first: 3000, 2000, 1000, down to 100. This
+        // array is parallel to intervalNames, so both must keep the same length and order.
+        this.intervals = new int[] { 3000, 2000, 1000, 750, 600, 500, 300, 200, 100 };
 
         // Display names for the interval choices. Entry i labels intervals[i], and both arrays
         // have nine entries.
