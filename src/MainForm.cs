@@ -457,7 +457,7 @@ public sealed partial class MainForm : Form
 
     private delegate void DisconnectCallback();
 
-    private delegate void LogCallback(string p0);
+    private delegate void LogCallback(string message);
 
     private delegate void RefreshCallback();
 
@@ -465,7 +465,7 @@ public sealed partial class MainForm : Form
 
     private delegate void CompleteCallback();
 
-    private delegate void CommandSender(byte[] p0);
+    private delegate void CommandSender(byte[] command);
 }
 
 public sealed partial class ScanData
