@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 
-namespace 
-
-FiatECUScan
-
+namespace FiatECUScan
 {
     public class ErrorCode
     {
