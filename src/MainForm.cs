@@ -426,12 +426,8 @@ public sealed partial class MainForm : Form
     /// </summary>
     private sealed class RowAction
     {
-        // Fields
         public int rowIndex;
         public MainForm owner;
-
-        // Methods
-        public RowAction() { }
 
         public void ProcessRow()
         {
